@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CreateHRU;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Opens the results form as the start does, over the host stand-in and a project in a
+/// temporary folder, and answers its modal dialogs in turn, recording what they say.
+/// </summary>
+public abstract class FormTest : IDisposable
+{
+    protected readonly Project Project = new Project();
+    protected readonly Stubs.Host Host = new Stubs.Host { ColorSchemeClasses = 4 };
+    protected readonly List<string> Shown = new List<string>();
+    protected readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+    protected string ChosenFile;
+    protected mwSWATResults Form;
+    private readonly Timer timer = new Timer { Interval = 20 };
+
+    protected FormTest()
+    {
+        timer.Tick += Answer;
+        timer.Start();
+    }
+
+    protected mwSWATResults Open(string run)
+    {
+        mwSWATGlobals globals = new mwSWATGlobals();
+        globals.TxtInOutDir = Project.Dir(run);
+        globals.basinsPath = Project.Basins;
+        globals.basinToSWATBasin.Add(7, 1);
+        globals.basinToSWATBasin.Add(9, 2);
+        Form = new mwSWATResults(globals, Host);
+        Form.Show();
+        Application.DoEvents();
+        return Form;
+    }
+
+    private void Answer(object sender, EventArgs e)
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+        {
+            FieldInfo text = dialog.GetType().GetField("msgbox_text", flags);
+            if (text != null)
+            {
+                Shown.Add((string)text.GetValue(dialog));
+                dialog.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                continue;
+            }
+            object fileDialog = Field("chooseOutputDialog");
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(fileDialog)).Text = ChosenFile;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(fileDialog)).PerformClick();
+        }
+    }
+
+    protected object Field(string name)
+    {
+        return typeof(mwSWATResults).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+    }
+
+    protected T Get<T>(string name) where T : Control
+    {
+        return (T)Form.Controls.Find(name, true).Single();
+    }
+
+    protected void Click(string name)
+    {
+        Control control = Get<Control>(name);
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        Application.DoEvents();
+    }
+
+    protected void Choose(string comboBox, string item)
+    {
+        ComboBox box = Get<ComboBox>(comboBox);
+        box.SelectedItem = box.Items.Cast<string>().Single(i => i.Trim() == item);
+        Application.DoEvents();
+    }
+
+    protected static string[] Items(ListControl box)
+    {
+        return ((System.Collections.IList)box.GetType().GetProperty("Items").GetValue(box)).Cast<string>().ToArray();
+    }
+
+    public void Dispose()
+    {
+        timer.Dispose();
+        if (Form != null) Form.Dispose();
+        Project.Dispose();
+    }
+}
