@@ -69,11 +69,26 @@ public abstract class FormTest : IDisposable
         return (T)Form.Controls.Find(name, true).Single();
     }
 
+    /// <summary>
+    /// Clicks a button as a user would, so only where it is visible and enabled, or a picture.
+    /// </summary>
     protected void Click(string name)
     {
         Control control = Get<Control>(name);
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        if (control is Button)
+            ((Button)control).PerformClick();
+        else
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         Application.DoEvents();
+    }
+
+    /// <summary>
+    /// A message of the plug-in's strings.
+    /// </summary>
+    protected static string Text(string key)
+    {
+        return (string)typeof(mwSWATResults).Assembly.GetType("CreateHRU.strings_cs")
+            .GetProperty(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
     }
 
     protected void Choose(string comboBox, string item)
@@ -91,7 +106,7 @@ public abstract class FormTest : IDisposable
     public void Dispose()
     {
         timer.Dispose();
-        if (Form != null) Form.Dispose();
+        if (Form != null && !Form.IsDisposed) Form.Close();
         Project.Dispose();
     }
 }

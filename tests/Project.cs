@@ -104,6 +104,18 @@ public sealed class Project : IDisposable
     }
 
     /// <summary>
+    /// Daily output of units 1 and 2 for the years from startYear: the unit number, then the unit
+    /// number times the day of the year.
+    /// </summary>
+    public static IEnumerable<string> Daily(object[] layout, int years, int startYear)
+    {
+        for (int year = startYear; year < startYear + years; year++)
+            for (int day = 1; day <= (DateTime.IsLeapYear(year) ? 366 : 365); day++)
+                for (int unit = 1; unit <= 2; unit++)
+                    yield return Line(layout, unit, day.ToString(CultureInfo.InvariantCulture), unit, unit * day, 0);
+    }
+
+    /// <summary>
     /// The standard run: monthly output.sub and output.rch, and an output.hru wide enough to be
     /// offered.
     /// </summary>
