@@ -1423,6 +1423,7 @@ namespace CreateHRU
                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            resultsTableOpen = true;
 
             animationBox.Visible = true;
             trackBar1.Minimum = 0;
