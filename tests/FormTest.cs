@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CreateHRU;
+using MapWinGIS;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -59,6 +60,33 @@ public abstract class FormTest : IDisposable
         }
     }
 
+    /// <summary>
+    /// Chooses static data and lists the variables of one output.
+    /// </summary>
+    protected void ListStatic(string output, params string[] variables)
+    {
+        Get<RadioButton>("staticSelect").Checked = true;
+        Choose("output", output);
+        foreach (string variable in variables)
+        {
+            Choose("variables", variable);
+            Click("addButton");
+        }
+    }
+
+    /// <summary>
+    /// Handles the form's events for a while, or until the condition holds.
+    /// </summary>
+    protected static void Pump(int milliseconds, Func<bool> until = null)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (DateTime.Now < end && (until == null || !until()))
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(5);
+        }
+    }
+
     protected object Field(string name)
     {
         return typeof(mwSWATResults).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
@@ -101,6 +129,13 @@ public abstract class FormTest : IDisposable
     protected static string[] Items(ListControl box)
     {
         return ((System.Collections.IList)box.GetType().GetProperty("Items").GetValue(box)).Cast<string>().ToArray();
+    }
+
+    protected static Table Read(string dbf)
+    {
+        Table table = new Table();
+        Assert.True(table.Open(dbf, null));
+        return table;
     }
 
     public void Dispose()

@@ -17,19 +17,7 @@ public class SaveTests : FormTest
     {
         Project.MonthlyRun("Default");
         Open("Default");
-        Get<RadioButton>("staticSelect").Checked = true;
-        Choose("output", "subbasin");
-        Choose("variables", "PRECIPmm");
-        Click("addButton");
-        Choose("variables", "ETmm");
-        Click("addButton");
-    }
-
-    private static Table Read(string dbf)
-    {
-        Table table = new Table();
-        Assert.True(table.Open(dbf, null));
-        return table;
+        ListStatic("subbasin", "PRECIPmm", "ETmm");
     }
 
     private static object[] Column(Table table, int field)
