@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MapWinGIS;
 using Xunit;
 
 public class OpenTests : FormTest

@@ -62,7 +62,7 @@ public class SaveTests : FormTest
             Assert.Equal(new[] { 0, 3, 0 }, new[] { 0, 1, 2 }.Select(shapes.get_ShapeCategory));
         }
         Assert.Equal(Enumerable.Repeat(ResultsShp + Text("shapealready"), 5), Shown);
-        Assert.Single(Enumerable.Range(0, 5).Select(Host.Layers.Groups.ItemByPosition).Where(g => g != null));
+        Assert.Single(Enumerable.Range(0, 5).Select(Host.Layers.Groups.ItemByPosition), g => g != null);
     }
 
     private string ResultsShp { get { return Path.Combine(Project.Root, "Scenarios") + @"\Default\TablesOut\results.shp"; } }
