@@ -6,8 +6,6 @@ using Xunit;
 
 public class AnimationTests : FormTest
 {
-    private string ResultsDbf { get { return Path.Combine(Project.Dir("Default", "TablesOut"), "results.dbf"); } }
-
     /// <summary>
     /// Saves ETmm of the subbasins as an animation and starts animating it.
     /// </summary>
@@ -26,7 +24,7 @@ public class AnimationTests : FormTest
     {
         Project.MonthlyRun("Default");
         Animate();
-        Assert.Equal(new object[] { 1.0, 2.0, null }, Enumerable.Range(0, 3).Select(row => Read(ResultsDbf).get_CellValue(2, row)));
+        Assert.Equal(new object[] { 1.0, 2.0, null }, Column(Read(ResultsDbf), 2));
         TrackBar track = Get<TrackBar>("trackBar1");
         Label date = Get<Label>("dateLabel");
         Assert.Equal(23, track.Maximum);
@@ -37,7 +35,7 @@ public class AnimationTests : FormTest
         Shapefile shapes = (Shapefile)Host.Layers[Host.Layers.GetHandle(0)].GetObject();
         Assert.Equal(new[] { 1, 3 }, new[] { 0, 1 }.Select(shapes.get_ShapeCategory));
         Table results = (Table)Field("results");
-        Assert.Equal(new object[] { 12.0, 24.0 }, new[] { 0, 1 }.Select(row => results.get_CellValue(2, row)));
+        Assert.Equal(new object[] { 12.0, 24.0, null }, Column(results, 2));
 
         Click("rewindButton");
         Assert.Equal("January 1985", date.Text);
@@ -81,7 +79,6 @@ public class AnimationTests : FormTest
         Get<TrackBar>("trackBar1").Value = 23;
         Click("exitButton");
         Assert.True(Form.IsDisposed);
-        Table table = Read(ResultsDbf);
-        Assert.Equal(new object[] { 12.0, 24.0 }, new[] { 0, 1 }.Select(row => table.get_CellValue(2, row)));
+        Assert.Equal(new object[] { 12.0, 24.0, null }, Column(Read(ResultsDbf), 2));
     }
 }

@@ -131,6 +131,13 @@ public abstract class FormTest : IDisposable
         return ((System.Collections.IList)box.GetType().GetProperty("Items").GetValue(box)).Cast<string>().ToArray();
     }
 
+    protected string ResultsDbf { get { return System.IO.Path.Combine(Project.Dir("Default", "TablesOut"), "results.dbf"); } }
+
+    protected static object[] Column(Table table, int field)
+    {
+        return Enumerable.Range(0, table.NumRows).Select(row => table.get_CellValue(field, row)).ToArray();
+    }
+
     protected static Table Read(string dbf)
     {
         Table table = new Table();

@@ -21,8 +21,7 @@ public class RuleTests : FormTest
         Click("writeButton");
         Assert.Equal(Text("noparse") + "       bad" + Text("forvar") + "PRECIPmm" + Text("atpos") + "34"
             + Text("andwidth") + "10" + Text("usingzero"), Shown.Single());
-        Table table = Read(Path.Combine(Project.Dir("Default", "TablesOut"), "results.dbf"));
-        Assert.Equal(new object[] { 0.0, 4.0 }, new[] { 0, 1 }.Select(row => table.get_CellValue(2, row)));
+        Assert.Equal(new object[] { 0.0, 4.0, null }, Column(Read(ResultsDbf), 2));
     }
 
     private object Call(string method, params object[] arguments)

@@ -8,8 +8,6 @@ using Xunit;
 
 public class SaveTests : FormTest
 {
-    private string ResultsDbf { get { return Path.Combine(Project.Dir("Default", "TablesOut"), "results.dbf"); } }
-
     /// <summary>
     /// Opens the standard run and lists PRECIPmm and ETmm of the subbasins as static data.
     /// </summary>
@@ -18,11 +16,6 @@ public class SaveTests : FormTest
         Project.MonthlyRun("Default");
         Open("Default");
         ListStatic("subbasin", "PRECIPmm", "ETmm");
-    }
-
-    private static object[] Column(Table table, int field)
-    {
-        return Enumerable.Range(0, table.NumRows).Select(row => table.get_CellValue(field, row)).ToArray();
     }
 
     [Fact]
