@@ -83,11 +83,14 @@ namespace MapWinGIS
             return fieldIndex >= 0 && fieldIndex < fields.Count ? fields[fieldIndex] : null;
         }
 
+        private bool IsCell(int fieldIndex, int rowIndex)
+        {
+            return fieldIndex >= 0 && fieldIndex < fields.Count && rowIndex >= 0 && rowIndex < rows.Count;
+        }
+
         public object get_CellValue(int fieldIndex, int rowIndex)
         {
-            if (fieldIndex < 0 || fieldIndex >= fields.Count || rowIndex < 0 || rowIndex >= rows.Count)
-                return null;
-            return rows[rowIndex][fieldIndex];
+            return IsCell(fieldIndex, rowIndex) ? rows[rowIndex][fieldIndex] : null;
         }
 
         public bool StartEditingTable(ICallback cBack)
@@ -98,7 +101,7 @@ namespace MapWinGIS
 
         public bool EditCellValue(int fieldIndex, int rowIndex, object newVal)
         {
-            if (!editing || fieldIndex < 0 || fieldIndex >= fields.Count || rowIndex < 0 || rowIndex >= rows.Count)
+            if (!editing || !IsCell(fieldIndex, rowIndex))
                 return false;
             rows[rowIndex][fieldIndex] = newVal is DBNull ? null : newVal;
             return true;
