@@ -1,10 +1,11 @@
-// Stand-in for the host's MapWinGIS COM library: a dBase table held in memory and read and
-// written through NetTopologySuite's Dbf reader and writer, and a shapefile's colour categories.
+// Stand-in for the host's MapWinGIS COM library: a dBase table held in memory, read from and
+// written to its file in the plain dBase III layout, and a shapefile's colour categories.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using NetTopologySuite.IO.Esri.Dbf;
-using NetTopologySuite.IO.Esri.Dbf.Fields;
+using System.IO;
+using System.Linq;
+using System.Text;
 
 namespace MapWinGIS
 {
@@ -26,6 +27,7 @@ namespace MapWinGIS
         private bool editing;
         private List<Field> fields = new List<Field>();
         private List<List<object>> rows = new List<List<object>>();
+        private static readonly Encoding Text = Encoding.GetEncoding(28591);
 
         public int NumFields { get { return fields.Count; } }
         public int NumRows { get { return rows.Count; } }
@@ -33,22 +35,36 @@ namespace MapWinGIS
         public bool Open(string dbfFilename, ICallback cBack)
         {
             List<Field> newFields = new List<Field>();
+            List<int> widths = new List<int>();
             List<List<object>> newRows = new List<List<object>>();
             try
             {
-                using (DbfReader reader = new DbfReader(dbfFilename))
+                byte[] bytes = File.ReadAllBytes(dbfFilename);
+                int numRecords = BitConverter.ToInt32(bytes, 4);
+                int headerLength = BitConverter.ToInt16(bytes, 8);
+                int recordLength = BitConverter.ToInt16(bytes, 10);
+                // Field descriptors of 32 bytes each follow the header, up to the 0x0D terminator.
+                for (int pos = 32; bytes[pos] != 0x0D; pos += 32)
                 {
-                    for (int i = 0; i < reader.Fields.Count; i++)
-                        newFields.Add(new Field { Name = reader.Fields[i].Name, Type = TypeOf(reader.Fields[i]) });
-                    bool deleted;
-                    while (reader.Read(out deleted))
+                    string name = Text.GetString(bytes, pos, 11).Split('\0')[0];
+                    char type = (char)bytes[pos + 11];
+                    FieldType fieldType = type != 'N' && type != 'F' ? FieldType.STRING_FIELD
+                        : bytes[pos + 17] == 0 ? FieldType.INTEGER_FIELD : FieldType.DOUBLE_FIELD;
+                    newFields.Add(new Field { Name = name, Type = fieldType });
+                    widths.Add(bytes[pos + 16]);
+                }
+                for (int r = 0; r < numRecords; r++)
+                {
+                    int pos = headerLength + r * recordLength;
+                    // A record starts with its deletion flag, '*' where it is deleted.
+                    if (bytes[pos++] == '*') continue;
+                    List<object> row = new List<object>();
+                    for (int i = 0; i < newFields.Count; i++)
                     {
-                        if (deleted) continue;
-                        List<object> row = new List<object>();
-                        for (int i = 0; i < reader.Fields.Count; i++)
-                            row.Add(reader.Fields[i].Value);
-                        newRows.Add(row);
+                        row.Add(CellOf(newFields[i].Type, Text.GetString(bytes, pos, widths[i])));
+                        pos += widths[i];
                     }
+                    newRows.Add(row);
                 }
             }
             catch (Exception)
@@ -62,11 +78,18 @@ namespace MapWinGIS
             return true;
         }
 
-        private static FieldType TypeOf(DbfField field)
+        /// <summary>
+        /// A cell's value from its text: a string without its padding, or a number, null where
+        /// it is blank or doesn't parse.
+        /// </summary>
+        private static object CellOf(FieldType type, string text)
         {
-            if (field.FieldType != DbfType.Numeric && field.FieldType != DbfType.Float)
-                return FieldType.STRING_FIELD;
-            return field.NumericScale == 0 ? FieldType.INTEGER_FIELD : FieldType.DOUBLE_FIELD;
+            if (type == FieldType.STRING_FIELD)
+                return text.TrimEnd();
+            double number;
+            if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                return null;
+            return type == FieldType.INTEGER_FIELD ? (object)(int)number : number;
         }
 
         public bool Close()
@@ -137,33 +160,50 @@ namespace MapWinGIS
             editing = false;
             if (!applyChanges)
                 return Open(path, cBack);
-            List<DbfField> dbfFields = new List<DbfField>();
+            List<string[]> texts = rows.ConvertAll(row => fields.Select((field, i) => TextOf(field.Type, row[i])).ToArray());
+            int recordLength = 1;
+            int[] widths = new int[fields.Count];
             for (int i = 0; i < fields.Count; i++)
             {
-                // dBase field names have at most 10 characters.
-                string name = fields[i].Name.Length > 10 ? fields[i].Name.Substring(0, 10) : fields[i].Name;
-                if (fields[i].Type == FieldType.INTEGER_FIELD)
-                    dbfFields.Add(new DbfNumericInt32Field(name));
-                else if (fields[i].Type == FieldType.DOUBLE_FIELD)
-                    dbfFields.Add(new DbfNumericDoubleField(name, 19, 8));
-                else
+                widths[i] = fields[i].Type == FieldType.INTEGER_FIELD ? 10 : 19;
+                if (fields[i].Type == FieldType.STRING_FIELD)
                 {
-                    int width = 1;
-                    foreach (List<object> row in rows)
-                        width = Math.Max(width, Convert.ToString(row[i], CultureInfo.InvariantCulture).Length);
-                    dbfFields.Add(new DbfCharacterField(name, Math.Min(width, 254)));
+                    widths[i] = 1;
+                    foreach (string[] text in texts)
+                        widths[i] = Math.Min(Math.Max(widths[i], text[i].Length), 254);
                 }
+                recordLength += widths[i];
             }
             try
             {
-                using (DbfWriter writer = new DbfWriter(path, dbfFields))
+                using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
                 {
-                    foreach (List<object> row in rows)
+                    int headerLength = 32 + 32 * fields.Count + 1;
+                    DateTime today = DateTime.Today;
+                    writer.Write(new byte[] { 3, (byte)(today.Year - 1900), (byte)today.Month, (byte)today.Day });
+                    writer.Write(rows.Count);
+                    writer.Write((short)headerLength);
+                    writer.Write((short)recordLength);
+                    writer.Write(new byte[20]);
+                    for (int i = 0; i < fields.Count; i++)
                     {
-                        for (int i = 0; i < fields.Count; i++)
-                            writer.Fields[i].Value = row[i] == null ? null : CellFor(fields[i].Type, row[i]);
-                        writer.Write();
+                        // dBase field names have at most 10 characters.
+                        byte[] descriptor = new byte[32];
+                        string name = fields[i].Name.Length > 10 ? fields[i].Name.Substring(0, 10) : fields[i].Name;
+                        Text.GetBytes(name, 0, name.Length, descriptor, 0);
+                        descriptor[11] = (byte)(fields[i].Type == FieldType.STRING_FIELD ? 'C' : 'N');
+                        descriptor[16] = (byte)widths[i];
+                        descriptor[17] = (byte)(fields[i].Type == FieldType.DOUBLE_FIELD ? 8 : 0);
+                        writer.Write(descriptor);
                     }
+                    writer.Write((byte)0x0D);
+                    foreach (string[] text in texts)
+                    {
+                        writer.Write((byte)' ');
+                        for (int i = 0; i < fields.Count; i++)
+                            writer.Write(Text.GetBytes(CellText(fields[i].Type, text[i], widths[i])));
+                    }
+                    writer.Write((byte)0x1A);
                 }
             }
             catch (Exception)
@@ -173,13 +213,26 @@ namespace MapWinGIS
             return true;
         }
 
-        private static object CellFor(FieldType type, object value)
+        private static string TextOf(FieldType type, object value)
         {
+            if (value == null)
+                return "";
             if (type == FieldType.INTEGER_FIELD)
-                return Convert.ToInt32(value, CultureInfo.InvariantCulture);
+                return Convert.ToInt32(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
             if (type == FieldType.DOUBLE_FIELD)
-                return Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                return Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString("F8", CultureInfo.InvariantCulture);
             return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A cell's text in its field's width: strings padded on the right, numbers on the left,
+        /// and numbers too wide for the field filled with '*'.
+        /// </summary>
+        private static string CellText(FieldType type, string text, int width)
+        {
+            if (type == FieldType.STRING_FIELD)
+                return text.Length > width ? text.Substring(0, width) : text.PadRight(width);
+            return text.Length > width ? new string('*', width) : text.PadLeft(width);
         }
     }
 
