@@ -58,6 +58,29 @@ public class SaveTests : FormTest
         Assert.Single(Enumerable.Range(0, 5).Select(Host.Layers.Groups.ItemByPosition), g => g != null);
     }
 
+    [Fact]
+    public void ItemsOfOneNameFromTwoOutputsSaveAsTwoColumns()
+    {
+        Project.MonthlyRun("Default");
+        Project.Write("Default", "output.hru", Project.Header(Project.Hru, "PRECIPmm", "ETmm", "SW_INITmm", "PERCmm", "GW_Qmm")
+            .Concat(new[] { Project.Line(Project.Hru, 1, "1", 5, 0, 0, 0, 0), Project.Line(Project.Hru, 2, "1", 8, 0, 0, 0, 0) }));
+        Open("Default");
+        ListStatic("subbasin", "PRECIPmm");
+        ListStatic("hru", "PRECIPmm");
+        Choose("summaryOptions", "Maxima");
+        Get<ListBox>("outputs").SelectedIndex = 1;
+        Click("writeButton");
+        Assert.Empty(Shown);
+        Table table = Read(ResultsDbf);
+        Assert.Equal(new[] { "Subbasin", "AREAkm2", "PRECIPmm", "PRECIPmm" },
+            Enumerable.Range(0, table.NumFields).Select(i => table.get_Field(i).Name));
+        Assert.Equal(new object[] { 1.0, 2.0, null }, Column(table, 2));
+        Assert.Equal(new object[] { 5.0, 8.0, null }, Column(table, 3));
+        Layer layer = Host.Layers[Host.Layers.GetHandle(0)];
+        Assert.Equal("results.shp (PRECIPmm Maxima)", layer.Name);
+        Assert.Equal(new[] { 0, 3, 0 }, new[] { 0, 1, 2 }.Select(((Shapefile)layer.GetObject()).get_ShapeCategory));
+    }
+
     private string ResultsShp { get { return Path.Combine(Project.Root, "Scenarios") + @"\Default\TablesOut\results.shp"; } }
 
     [Fact]
