@@ -103,12 +103,17 @@ namespace MapWinGIS
 
         public Field get_Field(int fieldIndex)
         {
-            return fieldIndex >= 0 && fieldIndex < fields.Count ? fields[fieldIndex] : null;
+            return IsField(fieldIndex) ? fields[fieldIndex] : null;
+        }
+
+        private bool IsField(int fieldIndex)
+        {
+            return fieldIndex >= 0 && fieldIndex < fields.Count;
         }
 
         private bool IsCell(int fieldIndex, int rowIndex)
         {
-            return fieldIndex >= 0 && fieldIndex < fields.Count && rowIndex >= 0 && rowIndex < rows.Count;
+            return IsField(fieldIndex) && rowIndex >= 0 && rowIndex < rows.Count;
         }
 
         public object get_CellValue(int fieldIndex, int rowIndex)
@@ -132,7 +137,7 @@ namespace MapWinGIS
 
         public bool EditDeleteField(int fieldIndex, ICallback cBack)
         {
-            if (!editing || fieldIndex < 0 || fieldIndex >= fields.Count)
+            if (!editing || !IsField(fieldIndex))
                 return false;
             fields.RemoveAt(fieldIndex);
             foreach (List<object> row in rows)
@@ -165,13 +170,10 @@ namespace MapWinGIS
             int[] widths = new int[fields.Count];
             for (int i = 0; i < fields.Count; i++)
             {
-                widths[i] = fields[i].Type == FieldType.INTEGER_FIELD ? 10 : 19;
                 if (fields[i].Type == FieldType.STRING_FIELD)
-                {
-                    widths[i] = 1;
-                    foreach (string[] text in texts)
-                        widths[i] = Math.Min(Math.Max(widths[i], text[i].Length), 254);
-                }
+                    widths[i] = Math.Min(texts.Select(text => text[i].Length).Concat(new[] { 1 }).Max(), 254);
+                else
+                    widths[i] = fields[i].Type == FieldType.INTEGER_FIELD ? 10 : 19;
                 recordLength += widths[i];
             }
             try

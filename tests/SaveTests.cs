@@ -62,7 +62,7 @@ public class SaveTests : FormTest
     public void ItemsOfOneNameFromTwoOutputsSaveAsTwoColumns()
     {
         Project.MonthlyRun("Default");
-        Project.Write("Default", "output.hru", Project.Header(Project.Hru, "PRECIPmm", "ETmm", "SW_INITmm", "PERCmm", "GW_Qmm")
+        Project.Write("Default", "output.hru", Project.Header(Project.Hru, "PRECIPmm")
             .Concat(new[] { Project.Line(Project.Hru, 1, "1", 5, 0, 0, 0, 0), Project.Line(Project.Hru, 2, "1", 8, 0, 0, 0, 0) }));
         Open("Default");
         ListStatic("subbasin", "PRECIPmm");
