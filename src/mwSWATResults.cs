@@ -281,6 +281,7 @@ namespace CreateHRU
                         animateVariable.BeginUpdate();
                         variables.Items.Clear();
                         animateVariable.Items.Clear();
+                        vars[str].Clear();
                         for (int i = 0; i < numVars; i++)
                         {
                             // Names are fixed-width slices with their padding kept. vars stores

@@ -81,6 +81,23 @@ public class SaveTests : FormTest
         Assert.Equal(new[] { 0, 3, 0 }, new[] { 0, 1, 2 }.Select(((Shapefile)layer.GetObject()).get_ShapeCategory));
     }
 
+    [Fact]
+    public void AVariableIsReadFromItsColumnInTheRunChosenLast()
+    {
+        Project.MonthlyRun("A");
+        Project.MonthlyRun("B");
+        Project.Write("B", "output.sub", Project.Header(Project.Sub, "ETmm", "PRECIPmm").Concat(Project.Monthly(Project.Sub)));
+        Open("A");
+        Choose("runs", "A");
+        Choose("output", "subbasin");
+        Choose("runs", "B");
+        ListStatic("subbasin", "PRECIPmm");
+        Choose("summaryOptions", "Maxima");
+        Click("writeButton");
+        Table table = Read(Path.Combine(Project.Dir("B", "TablesOut"), "results.dbf"));
+        Assert.Equal(new object[] { 12.0, 24.0, null }, Column(table, 2));
+    }
+
     private string ResultsShp { get { return Path.Combine(Project.Root, "Scenarios") + @"\Default\TablesOut\results.shp"; } }
 
     [Fact]
