@@ -391,8 +391,8 @@ namespace CreateHRU
         /// </summary>
         private void WriteButtonClick(object sender, System.EventArgs e)
         {
-            // Closes a table left open by animation, so its edits are saved before the file may be
-            // overwritten.
+            // Closes a table left open by animation or by a Save that failed, so its edits are saved
+            // before the file may be overwritten.
             if (resultsTableOpen) CloseResultsTable();
             /*
              * Do some checking before the long processing begins
@@ -534,6 +534,7 @@ namespace CreateHRU
                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            resultsTableOpen = true;
 
             // Delete non-Subbasin fields, find Subbasin field
             // assume that NumFields always == NumQueryFields
@@ -765,6 +766,7 @@ namespace CreateHRU
                 return;
             }
             ok = results.Close();
+            resultsTableOpen = false;
             if (!ok)
             {
                 MessageBox.Show(strings_cs.noclose + tableFile,
@@ -1394,6 +1396,7 @@ namespace CreateHRU
         /// </summary>
         private void AnimateButtonClick(object sender, System.EventArgs e)
         {
+            if (resultsTableOpen) CloseResultsTable();
             // Corresponding name and index in the shapefile attribute table results.dbf
             MapWinGIS.Shapefile results_shp = (MapWinGIS.Shapefile)resultsLayer.GetObject();
             resultsCategories = results_shp.Categories;

@@ -72,10 +72,13 @@ public class AnimationTests : FormTest
     }
 
     [Fact]
-    public void ClosingSavesTheTableTheAnimationLeftOpen()
+    public void AnimatingAgainOrClosingSavesTheTableTheAnimationLeftOpen()
     {
         Project.MonthlyRun("Default");
         Animate();
+        Get<TrackBar>("trackBar1").Value = 23;
+        Click("animateButton");
+        Assert.Equal(new object[] { 12.0, 24.0, null }, Column(Read(ResultsDbf), 2));
         Get<TrackBar>("trackBar1").Value = 23;
         Click("exitButton");
         Assert.True(Form.IsDisposed);
