@@ -227,9 +227,9 @@ namespace CreateHRU
         /// follow a call for that same source. An unknown source returns "" and leaves the layout
         /// unchanged.
         /// </summary>
-        private string SelectOutputFile(string str)
+        private string SelectOutputFile(string source)
         {
-            switch (str)
+            switch (source)
             {
                 case reach:
                     dataWidth = reachDataWidth;
@@ -263,8 +263,8 @@ namespace CreateHRU
             if ((output.SelectedItem != null)
                && (!string.IsNullOrEmpty(txtInOutDir)))
             {
-                string str = (string)output.SelectedItem;
-                dataPath = txtInOutDir + @"\" + SelectOutputFile(str);
+                string source = (string)output.SelectedItem;
+                dataPath = txtInOutDir + @"\" + SelectOutputFile(source);
                 if (File.Exists(dataPath))
                 {
                     using (StreamReader reader = new StreamReader(dataPath))
@@ -281,7 +281,7 @@ namespace CreateHRU
                         animateVariable.BeginUpdate();
                         variables.Items.Clear();
                         animateVariable.Items.Clear();
-                        vars[str].Clear();
+                        vars[source].Clear();
                         for (int i = 0; i < numVars; i++)
                         {
                             // Names are fixed-width slices with their padding kept. vars stores
@@ -291,7 +291,7 @@ namespace CreateHRU
                             animateVariable.Items.Add(v);
                             // IndexOf on this list later returns the first matching entry, and
                             // that is used as the column position.
-                            vars[str].Add(v);
+                            vars[source].Add(v);
                         }
                         variables.EndUpdate();
                         animateVariable.EndUpdate();
@@ -678,12 +678,12 @@ namespace CreateHRU
                 string var;
                 string source;
                 SlashSplit(outputItems[outputNum], out source, out var);
-                areaKm2 = new MapWinGIS.Field();
+                MapWinGIS.Field varField = new MapWinGIS.Field();
                 // Field names are the trimmed variable names; the category expressions refer to
                 // the columns by these names.
-                areaKm2.Name = var.Trim();
-                areaKm2.Type = FieldType.DOUBLE_FIELD;
-                ok = results.EditInsertField(areaKm2, ref newFieldNum, null);
+                varField.Name = var.Trim();
+                varField.Type = FieldType.DOUBLE_FIELD;
+                ok = results.EditInsertField(varField, ref newFieldNum, null);
                 if (!ok)
                 {
                     MessageBox.Show(strings_cs.noinsertfield + tableFile,
@@ -929,8 +929,8 @@ namespace CreateHRU
 
         private void GetSourceData(string source, List<int> indexes)
         {
-            string dataType = SelectOutputFile(source);
-            string dataPath = txtInOutDir + @"\" + dataType;
+            string dataFile = SelectOutputFile(source);
+            string dataPath = txtInOutDir + @"\" + dataFile;
             data[source].Clear();
             string line;
             // Year counting starts after the NYSKIP warm-up years, because that is the first year
@@ -1002,7 +1002,7 @@ namespace CreateHRU
                     }
                     oldDate = mo_da;
                     // get the column variables from their indexes
-                    Dictionary<int, double> outputs = new Dictionary<int, double>();
+                    Dictionary<int, double> values = new Dictionary<int, double>();
                     foreach (int index in indexes)
                     {
                         // The column position comes straight from the index into vars[source],
@@ -1051,10 +1051,10 @@ namespace CreateHRU
                                 done = true;
                             }
                         }
-                        outputs.Add(index, d);
+                        values.Add(index, d);
                     }
                     // Each date may appear only once per unit number; a repeat throws from Add.
-                    data[source][num].Add(date, outputs);
+                    data[source][num].Add(date, values);
                 }
             }
             finally
@@ -1504,14 +1504,14 @@ namespace CreateHRU
         /// </summary>
         private void TrackBar1ValueChanged(object sender, System.EventArgs e)
         {
-            int numFires = results.NumRows;
+            int numRows = results.NumRows;
             int date = animateDates[trackBar1.Value];
 
             dateLabel.Text = DateToString(date);
             MapWinGIS.Shapefile results_shp = (MapWinGIS.Shapefile)resultsLayer.GetObject();
-            for (int fireRow = 0; fireRow < numFires; fireRow++)
+            for (int row = 0; row < numRows; row++)
             {
-                int subbasinRow = Convert.ToInt32(results.get_CellValue(subFieldIndex, fireRow),
+                int subbasinRow = Convert.ToInt32(results.get_CellValue(subFieldIndex, row),
                     CultureInfo.InvariantCulture);
                 Dictionary<int, SortedDictionary<int, Dictionary<int, double>>> basinsData =
                     data[displaySource];
@@ -1519,8 +1519,8 @@ namespace CreateHRU
                 {
                     double outVal = basinsData[subbasinRow][date][displayVarIndex];
                     int index = GetCategoryIndex(outVal, rangeIndexes);
-                    results_shp.set_ShapeCategory(fireRow, index);
-                    results.EditCellValue(displayFieldIndex, fireRow, outVal);
+                    results_shp.set_ShapeCategory(row, index);
+                    results.EditCellValue(displayFieldIndex, row, outVal);
                 }
             }
             map.Redraw();
