@@ -190,7 +190,7 @@ namespace CreateHRU
             List<int> reachIndexes = new List<int>();
             List<int> subIndexes = new List<int>();
             List<int> hruIndexes = new List<int>();
-            int numItems = staticSelect.Checked ? (int) outputs.Items.Count : 1;
+            int numItems = staticSelect.Checked ? outputs.Items.Count : 1;
             outputItems = new string[numItems];
             char[] sep = {'\\'};
             if (staticSelect.Checked)
@@ -430,7 +430,7 @@ namespace CreateHRU
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    SlashSplit((string)outputs.SelectedItem, out displaySource, out displayVar);
+                    SlashSplit(outvar, out displaySource, out displayVar);
                 }
             }
             else if (animateSelect.Checked)
@@ -619,7 +619,7 @@ namespace CreateHRU
                     for (int i = 0; i < numRows; i++)
                     {
                         string line = subReader.ReadLine();
-                        int basin = int.Parse(line.Substring(6, 4), CultureInfo.InvariantCulture);
+                        int basin = int.Parse(line.Substring(subNumCol, subNumWidth), CultureInfo.InvariantCulture);
                         double area = 0;
                         bool done = false;
                         try
@@ -910,7 +910,7 @@ namespace CreateHRU
                 double thisMin = minCat;
                 minCat += size;
                 double thisMax = minCat;
-                string v = (displayVar.Trim());
+                string v = displayVar.Trim();
                 // The field name is cut to 10 characters, the dBase field name limit, so it
                 // matches the stored column name.
                 if (v.Length > 10) v = v.Substring(0, 10);
@@ -1139,18 +1139,15 @@ namespace CreateHRU
         /// </summary>
         private double DailyMean(SortedDictionary<int, Dictionary<int, double>> dateData, int varIndex)
         {
-            double day = Total(dateData, varIndex) / periodDays;
-            return day;
+            return Total(dateData, varIndex) / periodDays;
         }
         private double MonthlyMean(SortedDictionary<int, Dictionary<int, double>> dateData, int varIndex)
         {
-            double month = Total(dateData, varIndex) / periodMonths;
-            return month;
+            return Total(dateData, varIndex) / periodMonths;
         }
         private double AnnualMean(SortedDictionary<int, Dictionary<int, double>> dateData, int varIndex)
         {
-            double yr = Total(dateData, varIndex) / periodYears;
-            return yr;
+            return Total(dateData, varIndex) / periodYears;
         }
 
         /// <summary>
