@@ -938,8 +938,7 @@ namespace CreateHRU
             int year = startYear + NYSKIP;
             int date = 0;
             int oldDate = 0;
-            StreamReader reader = new StreamReader(dataPath);
-            try
+            using (StreamReader reader = new StreamReader(dataPath))
             {
                 bool done = false;
                 // This skips headerLines + 1 lines: the fixed header plus the column-name line
@@ -1056,10 +1055,6 @@ namespace CreateHRU
                     // Each date may appear only once per unit number; a repeat throws from Add.
                     data[source][num].Add(date, values);
                 }
-            }
-            finally
-            {
-                if (reader != null) reader.Dispose();
             }
         }
 
@@ -1292,8 +1287,7 @@ namespace CreateHRU
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            StreamReader cioReader = new StreamReader(cioPath);
-            using (cioReader)
+            using (StreamReader cioReader = new StreamReader(cioPath))
             {
                 for (int i = 1; i <= 7; i++)
                     cioReader.ReadLine();
