@@ -1387,7 +1387,7 @@ namespace CreateHRU
         /// </summary>
         private void AnimateButtonClick(object sender, System.EventArgs e)
         {
-            if (resultsTableOpen) CloseResultsTable();
+            CloseResultsTable();
             // Corresponding name and index in the shapefile attribute table results.dbf
             MapWinGIS.Shapefile results_shp = (MapWinGIS.Shapefile)resultsLayer.GetObject();
             resultsCategories = results_shp.Categories;
